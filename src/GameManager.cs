@@ -345,13 +345,9 @@ public class GameManager : MonoBehaviour {
     }
   }
 
-	/// <summary>
-	/// The timer is stopped through isTimerPaused, but timeScale stays 1, so physics keeps running
-	/// behind the pause menu.
-	/// </summary>
 	public void pauseGame () {
 		pauseMenu.SetActive(true);
-    Time.timeScale = 1;
+    Time.timeScale = 0;
     TimeManager.isTimerPaused = true;
     if (Kaizen.Ads)           
     {

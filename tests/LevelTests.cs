@@ -242,11 +242,12 @@ public class LevelTests {
     Engine.Wait (1);
     Assert.True (game.pauseMenu.activeSelf);
     Assert.Equal (left, level.timer.timeLeft);
-    Assert.Equal (1, Time.timeScale);
+    Assert.Equal (0, Time.timeScale);
     Assert.Contains ("Ad requested: game pause", Said ());
     game.resumeGame ();
     Engine.Wait (1);
     Assert.False (game.pauseMenu.activeSelf);
+    Assert.Equal (1, Time.timeScale);
     Assert.Equal (left - 1, level.timer.timeLeft, 2);
   }
 
