@@ -48,7 +48,7 @@ public class GameManager : MonoBehaviour {
   public GameObject congratulation;
   public GameObject mainCam;
   public GameObject OrbitCam;
-  private bool a;
+  private bool orbitCamActive;
   private bool open = true;
   public float timeIncrese = 15f;
 
@@ -98,20 +98,20 @@ public class GameManager : MonoBehaviour {
   }
 
   /// <summary>
-  /// Toggles between the two cameras. The flag a is false while the main camera is active, so the
-  /// first call switches to the orbit camera.
+  /// Toggles between the two cameras. The flag orbitCamActive is false while the main camera is
+  /// active, so the first call switches to the orbit camera.
   /// </summary>
   public void maincamera()
   {
-    if (!a) {
+    if (!orbitCamActive) {
       OrbitCam.SetActive (true);
       mainCam.SetActive (false);
-      a = true;
+      orbitCamActive = true;
       
     } else {
       mainCam.SetActive (true);
       OrbitCam.SetActive (false);
-      a = false;
+      orbitCamActive = false;
 
     }
   }
