@@ -56,7 +56,7 @@ public class GameManager : MonoBehaviour {
 	void Awake () {
     // Reset first, because a menu from the previous scene may have left timeScale at 0 and a scene
     // load does not restore it.
-    UnityEngine.Time.timeScale = 1;
+    Time.timeScale = 1;
     pauseMenu.SetActive(false);
     levelFailedMenu.SetActive(false);
     levelCompleteMenu.SetActive(false);
@@ -161,7 +161,7 @@ public class GameManager : MonoBehaviour {
     if(open == true)
     {
 
-      animated_button.transform.GetChild(2).gameObject.transform.rotation=Quaternion.Euler(0,0,180);
+      animated_button.transform.GetChild(2).rotation=Quaternion.Euler(0,0,180);
       anim.Play("arow farword");
       open=false;
       print (open);
@@ -169,7 +169,7 @@ public class GameManager : MonoBehaviour {
     }
     else
     {
-      animated_button.transform.GetChild(2).gameObject.transform.rotation=Quaternion.Euler(0,0,0);
+      animated_button.transform.GetChild(2).rotation=Quaternion.Euler(0,0,0);
       anim.Play("goback");	
       open=true;
     }
