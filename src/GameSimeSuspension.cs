@@ -7,11 +7,9 @@ using UnityEngine;
 public class GameSimeSuspension : MonoBehaviour {
 
 	public GameObject wheel;
-	private float number;
 	
 	void Update () {
 		// Lifts by 0.32 above the wheel's local y: a wheel at -0.1 puts this at 0.22.
-		number = wheel.transform.localPosition.y + 0.32f;
-		transform.localPosition = new Vector3 (transform.localPosition.x, number, transform.localPosition.z); 
+		transform.localPosition = new Vector3 (transform.localPosition.x, wheel.transform.localPosition.y + 0.32f, transform.localPosition.z); 
 	}
 }
