@@ -37,7 +37,6 @@ public class GameManager : MonoBehaviour {
   public GameObject objectiveMenu;
   public Text objText;
   public GameObject timeWithCoins;
-  private int cashh;
   public GameObject nocash;
   public GameObject lifePanel;
   public Material[] skyboxChange;

@@ -1,8 +1,5 @@
 using UnityEngine;
 
-
-#pragma warning disable CS0168 // Variable is declared but never used
-
 /// <summary>
 /// Serializable so the Inspector shows and saves these references inside the owning component.
 /// </summary>
